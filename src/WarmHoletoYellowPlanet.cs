@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using Extensions = UnityScript.Lang.Extensions;
+
+/************************************************************************************/
+/* WarmHoletoYellowPlanet:                                                                  */
+/*	 ** a trigger that loads a new environment                                      */
+/************************************************************************************/
+
+[Serializable]
+public class WarmHoletoYellowPlanet : MonoBehaviour
+{
+	public virtual void OnTriggerEnter (Collider other)
+	{
+	
+	// Uses build index 8, so this depends on the scene order set in the build settings.
+	if	(other.gameObject.CompareTag("Player"))	
+		Application.LoadLevel (8);
+	}
+
+	public virtual void Main ()
+	{
+	}
+}
