@@ -14,14 +14,9 @@ public class ShieldHit : MonoBehaviour
 	
 	public virtual void OnTriggerEnter (Collider other)
 	{
-		// Only the Instantiate call depends on the Hazard tag; the two lines below run on every
-		// trigger.
+		// A hazard contact makes a shield copy one unit above the player; the prefab stays put.
 		if (other.gameObject.CompareTag("Hazard"))
-		Instantiate (SheildParticle);
-		// Places the assigned prefab object itself, one unit above the player, not the copy just
-		// created.
-		SheildParticle.transform.position = player.transform.TransformPoint(Vector3.up * 1);
-		SheildParticle.transform.rotation = transform.rotation;
+		Instantiate (SheildParticle, player.transform.TransformPoint(Vector3.up * 1), transform.rotation);
 
 	}
 

@@ -74,6 +74,19 @@ public class JobTests
 	}
 
 	[Fact]
+	public void ShieldCopyAppearsAboveThePlayerOnlyOnAHazard ()
+	{
+		ShieldHit shieldHit = Script<ShieldHit>(scene.player);
+		scene.player.transform.position = new Vector3(5, 0, -1);
+		Assert.Empty(Made(() => shieldHit.OnTriggerEnter(Scene.ColliderOf(scene.rings[0]))));
+		Vector3 prefab = scene.shield.transform.position;
+		Assert.Equal((0f, 0f, 0f), (prefab.x, prefab.y, prefab.z));
+
+		GameObject copy = Assert.Single(Made(() => shieldHit.OnTriggerEnter(Scene.ColliderOf(scene.targets["hazard"]))));
+		Assert.Equal((5f, 1f, -1f), (copy.transform.position.x, copy.transform.position.y, copy.transform.position.z));
+	}
+
+	[Fact]
 	public void RingPickupAddsItsValueForThePlayerOnly ()
 	{
 		ScoreManager.score = 0;
