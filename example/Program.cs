@@ -146,12 +146,12 @@ public class Scene
 	public string Report (string word)
 	{
 		Playerhealth health = (Playerhealth)player.GetComponent(typeof(Playerhealth));
-		GameObject lastShield = made.LastOrDefault(copy => copy.name == shield.name + "(Clone)");
+		List<GameObject> shields = made.Where(copy => copy.name == shield.name + "(Clone)").ToList();
 		return string.Format("{0}: health {1}, lives {2}, {3}, level {4}, clouds {5} turn {6:0.#}, shields {7}, explosions {8}, last shield {9}, game over {10}",
 			word, health.curHealth, lives.Count(life => life), ((Text)scoreboard.GetComponent(typeof(Text))).text,
 			Application.loadedLevel, Show(clouds.transform.position), Turn(clouds.transform),
-			made.Count(copy => copy.name == shield.name + "(Clone)"), made.Count(copy => copy.name == explosion.name + "(Clone)"),
-			lastShield == null ? "none" : Show(lastShield.transform.position), gameover.activeSelf ? "shown" : "hidden");
+			shields.Count, made.Count(copy => copy.name == explosion.name + "(Clone)"),
+			shields.Count == 0 ? "none" : Show(shields.Last().transform.position), gameover.activeSelf ? "shown" : "hidden");
 	}
 
 	static void Main (string[] words)
