@@ -37,11 +37,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static GameObject Instantiate (GameObject original)
-		{
-			return Instantiate(original, original.transform.position, original.transform.rotation);
-		}
-
 		public static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation)
 		{
 			GameObject clone = new GameObject(original.name + "(Clone)");
