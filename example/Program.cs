@@ -119,17 +119,26 @@ public class Scene
 		{
 			return false;
 		}
-		List<GameObject> before = GameObject.live.ToList();
 		Time.deltaTime = 0.1f;
-		if (target && player)
+		made.AddRange(Made(() =>
 		{
-			Send("OnTriggerEnter", player, ColliderOf(target));
-			Send("OnTriggerEnter", target, ColliderOf(player));
-		}
-		Send("Update");
-		Send("LateUpdate");
-		made.AddRange(GameObject.live.Except(before));
+			if (target && player)
+			{
+				Send("OnTriggerEnter", player, ColliderOf(target));
+				Send("OnTriggerEnter", target, ColliderOf(player));
+			}
+			Send("Update");
+			Send("LateUpdate");
+		}));
 		return true;
+	}
+
+	// The objects that the action makes and leaves live.
+	public static List<GameObject> Made (Action action)
+	{
+		List<GameObject> before = GameObject.live.ToList();
+		action();
+		return GameObject.live.Except(before).ToList();
 	}
 
 	// Degrees about Y, for a transform that has only been turned about Y.

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -22,13 +21,6 @@ public class JobTests
 		GameObject gameObject = new GameObject(tag);
 		gameObject.tag = tag;
 		return gameObject.AddComponent<Collider>();
-	}
-
-	static List<GameObject> Made (Action action)
-	{
-		List<GameObject> before = GameObject.live.ToList();
-		action();
-		return GameObject.live.Except(before).ToList();
 	}
 
 	[Fact]
@@ -63,7 +55,7 @@ public class JobTests
 		Playerhealth health = Script<Playerhealth>(scene.player);
 		scene.player.transform.position = new Vector3(2, 3, 4);
 		health.curHealth = -1;
-		List<GameObject> made = Made(health.Update);
+		List<GameObject> made = Scene.Made(health.Update);
 		Assert.Equal(0, health.curHealth);
 		Assert.False(scene.player);
 		Assert.False(scene.player1);
@@ -78,11 +70,11 @@ public class JobTests
 	{
 		ShieldHit shieldHit = Script<ShieldHit>(scene.player);
 		scene.player.transform.position = new Vector3(5, 0, -1);
-		Assert.Empty(Made(() => shieldHit.OnTriggerEnter(Scene.ColliderOf(scene.rings[0]))));
+		Assert.Empty(Scene.Made(() => shieldHit.OnTriggerEnter(Scene.ColliderOf(scene.rings[0]))));
 		Vector3 prefab = scene.shield.transform.position;
 		Assert.Equal((0f, 0f, 0f), (prefab.x, prefab.y, prefab.z));
 
-		GameObject copy = Assert.Single(Made(() => shieldHit.OnTriggerEnter(Scene.ColliderOf(scene.targets["hazard"]))));
+		GameObject copy = Assert.Single(Scene.Made(() => shieldHit.OnTriggerEnter(Scene.ColliderOf(scene.targets["hazard"]))));
 		Assert.Equal((5f, 1f, -1f), (copy.transform.position.x, copy.transform.position.y, copy.transform.position.z));
 	}
 
