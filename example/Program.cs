@@ -73,7 +73,7 @@ public class Scene
 		return gameObject;
 	}
 
-	T Add<T> (GameObject gameObject) where T : MonoBehaviour, new()
+	public T Add<T> (GameObject gameObject) where T : MonoBehaviour, new()
 	{
 		T script = gameObject.AddComponent<T>();
 		scripts.Add(script);
@@ -86,11 +86,12 @@ public class Scene
 	}
 
 	// Calls the named method, where it has one, on each live script (of one object only, if given).
+	// A disabled script is skipped, as the engine skips it for Start and the frame calls.
 	void Send (string message, GameObject on = null, params object[] args)
 	{
 		foreach (MonoBehaviour script in scripts)
 		{
-			if (script && (on == null || script.gameObject == on))
+			if (script && (on == null || script.gameObject == on) && script.enabled)
 			{
 				script.GetType().GetMethod(message)?.Invoke(script, args);
 			}

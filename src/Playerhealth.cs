@@ -72,8 +72,8 @@ using UnityEngine;
 		}
 	}
 	/// <summary>
-	/// Runs every frame and re-applies the state for the current count rather than reacting only to
-	/// changes.
+	/// Runs every frame until death and re-applies the state for the current count rather than
+	/// reacting only to changes.
 	/// </summary>
 	public  void  Update ()
 	{
@@ -655,6 +655,9 @@ using UnityEngine;
 			// The game-over object is shown by activating it. It has to start inactive in the
 			// scene to stay hidden until health runs out.
 			gameover .SetActive (  true  );
+			// Death is handled once: Update stops here, so a component that outlives the player
+			// makes no further explosion.
+			enabled  =  false ;
 		}
 	}
 }

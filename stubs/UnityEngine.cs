@@ -109,6 +109,8 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
+		// The host calls Start and the frame methods only while this is true.
+		public bool enabled = true;
 	}
 
 	public class Collider : Component

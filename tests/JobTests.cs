@@ -63,6 +63,16 @@ public class JobTests
 		Assert.Equal("explosion(Clone)", explosion.name);
 		Assert.Equal((2f, 3f, 4f), (explosion.transform.position.x, explosion.transform.position.y, explosion.transform.position.z));
 		Assert.True(scene.gameover.activeSelf);
+
+		// Off the player, the component outlives the death but makes no second explosion.
+		Playerhealth keeper = scene.Add<Playerhealth>(new GameObject("keeper"));
+		keeper.explosion = scene.explosion;
+		keeper.gameover = scene.gameover;
+		keeper.curHealth = 0;
+		scene.Start();
+		scene.Frame("fly");
+		scene.Frame("fly");
+		Assert.Single(scene.made, copy => copy.name == "explosion(Clone)");
 	}
 
 	[Fact]
