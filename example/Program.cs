@@ -86,7 +86,8 @@ public class Scene
 	}
 
 	// Calls the named method, where it has one, on each live script (of one object only, if given).
-	// A disabled script is skipped, as the engine skips it for Start and the frame calls.
+	// A disabled script gets no call. The engine still wakes it and sends it triggers, but no
+	// frame here makes either reach a script after it has disabled itself.
 	void Send (string message, GameObject on = null, params object[] args)
 	{
 		foreach (MonoBehaviour script in scripts)
