@@ -23,7 +23,7 @@ public class ScoreManager : MonoBehaviour
 	public virtual void Awake ()
 	{
 		// gets the text object
-		text = ((Text)gameObject.GetComponent(typeof(Text)));
+		text = (Text)gameObject.GetComponent(typeof(Text));
 		// Zeroes the shared static total, so each new ScoreManager that wakes wipes points
 		// gathered in earlier levels.
 		score = 0;
@@ -36,7 +36,7 @@ public class ScoreManager : MonoBehaviour
 	public virtual void Update ()
 	{
 		// displays the score
-		text.text = RuntimeServices.op_Addition("Score: ", score);
+		text.text = "Score: " + score;
 	}
 
 	public virtual void Main ()
