@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// Stored as ints 0 to 4; serialized values depend on these numbers.

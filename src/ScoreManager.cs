@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /************************************************************************************/
 /* ScoreManager:                                                                    */

@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
-using Extensions = UnityScript.Lang.Extensions;
 
 /************************************************************************************/
 /* j:                                                                               */
